@@ -45,7 +45,7 @@ namespace CstoreSklep
 
         public String AdresSprawdzanieLicencjiSklepu()
         {
-            return Konfiguracja.PelnyAdresSklepuHttp + "/modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Prowajder) + "/sync/";
+            return Konfiguracja.PelnyAdresSklepuHttp + "modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Prowajder) + "/sync/";
         }
 
         public String AdresFTPWrzuceniaMalejPaczki()
