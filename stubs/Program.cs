@@ -36,7 +36,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             Konfiguracja.KatalogWybranegoProfilu = args[0].TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             Konfiguracja.Prowajder = args[1];
 
-            Form okno = new Form { Text = sklep.NazwaSklepu(), Width = 860, Height = 600 };
+            Form okno = new Form { Text = sklep.NazwaSklepu(), Width = 900, Height = 600 };
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
             Log.Okno = new TextBox { Dock = DockStyle.Bottom, Height = 260, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
             okno.Controls.Add(panel);
