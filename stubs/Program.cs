@@ -1,5 +1,6 @@
 // Stand-in of the host program that loads the plug-in; its Main is the start. The host can't be had here.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -42,7 +43,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             okno.Controls.Add(panel);
             okno.Controls.Add(Log.Okno);
 
-            var zakladki = sklep.PobierzListeUstawien();
+            List<Control> zakladki = sklep.PobierzListeUstawien();
             foreach (Control zakladka in zakladki)
             {
                 ((ITabTest)zakladka).NazwaProvidera(args[1]);
