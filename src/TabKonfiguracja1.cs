@@ -53,7 +53,7 @@ namespace CstoreSklep
                 return false;
             }
             CstoreSklep_FTPSerwer.OK();
-            Konfiguracja.SerwerFTP = CstoreSklep_FTPSerwer.TextBox;
+            Konfiguracja.SerwerFTP = CstoreSklep_FTPSerwer.TextBox.TrimEnd('/') + "/";
             Konfiguracja.HasloFTP = CstoreSklep_FTPHaslo.TextBox ;
             Konfiguracja.LoginFTP = CstoreSklep_FTPLogin.TextBox;
             Konfiguracja.AdresSklepu = CstoreSklep_AdresSklepu.TextBox;

@@ -90,11 +90,13 @@ namespace CstoreSklep.Testy
             return zakladka;
         }
 
-        [Fact]
-        public void UstawieniaPoprawneZostajaWKonfiguracji()
+        [Theory]
+        [InlineData("/")]
+        [InlineData("")]
+        public void UstawieniaPoprawneZostajaWKonfiguracji(string koncowkaFtp)
         {
             Konfiguracja.AdresSklepu = Konfiguracja.SerwerFTP = Konfiguracja.LoginFTP = Konfiguracja.HasloFTP = null;
-            Assert.True(Program.TestujUstawienia(Zakladka(serwer.AdresHttp, serwer.AdresFtp, "haslo"), new Testowanie()));
+            Assert.True(Program.TestujUstawienia(Zakladka(serwer.AdresHttp, serwer.AdresFtp.TrimEnd('/') + koncowkaFtp, "haslo"), new Testowanie()));
             Assert.Equal(new[] { serwer.AdresHttp, serwer.AdresFtp, "sklep", "haslo" }, new[] { Konfiguracja.AdresSklepu, Konfiguracja.SerwerFTP, Konfiguracja.LoginFTP, Konfiguracja.HasloFTP });
             Assert.EndsWith("lic=KLUCZ1", sklep.AdresWywolaniaMalejPaczki());
             Assert.False(File.Exists(Path.Combine(serwer.Root, "temporary.file")) || File.Exists("temporary.file"));
